@@ -5,9 +5,9 @@ using Serilog.Events;
 
 namespace Plugin.Extension.LogEventSinks;
 
-public class IikoSink(IFormatProvider formatProvider) : ILogEventSink
+public class IikoSink(IFormatProvider? formatProvider) : ILogEventSink
 {
-    private readonly IFormatProvider _formatProvider = formatProvider;
+    private readonly IFormatProvider? _formatProvider = formatProvider;
 
     public void Emit(LogEvent logEvent)
     {
