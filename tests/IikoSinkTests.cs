@@ -40,4 +40,19 @@ public class IikoSinkTests
 
         Assert.Equal("INFO Ratio 1,5\nERROR Order 43 failed System.TimeoutException: No answer\n", output);
     }
+
+    [Fact]
+    public void MapsLevelsToHostLog()
+    {
+        var output = HostLogOf(log =>
+        {
+            log.Verbose("v");
+            log.Debug("d");
+            log.Warning("w");
+            log.Error("e");
+            log.Fatal(new TimeoutException("t"), "f");
+        });
+
+        Assert.Equal("WARN v\nWARN d\nWARN w\nERROR e\nERROR f System.TimeoutException: t\n", output);
+    }
 }

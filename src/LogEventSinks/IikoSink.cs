@@ -12,15 +12,15 @@ public class IikoSink(IFormatProvider? formatProvider) : ILogEventSink
     public void Emit(LogEvent logEvent)
     {
         var message = logEvent.RenderMessage(_formatProvider);
-        // Only Error and Information map directly; Verbose, Debug, Warning and Fatal all go to
+        // Error and Fatal go to Error and Information to Info; Verbose, Debug and Warning go to
         // Warn.
-        if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+        if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
         {
-            // The exception is passed on only for Error events; for other levels it is dropped and
-            // only the rendered message is logged.
+            // The exception is passed on only for Error and Fatal events; for other levels it is
+            // dropped and only the rendered message is logged.
             PluginContext.Log.Error(message, logEvent.Exception);
         }
-        else if (logEvent.Level == LogEventLevel.Error)
+        else if (logEvent.Level >= LogEventLevel.Error)
         {
             PluginContext.Log.Error(message);
         }
