@@ -16,8 +16,8 @@ public class IikoSink(IFormatProvider? formatProvider) : ILogEventSink
         // Warn.
         if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
         {
-            // The exception is passed on only for Error and Fatal events; for other levels it is
-            // dropped and only the rendered message is logged.
+            // Only Error and Fatal events pass on the exception; for other levels it is dropped and
+            // only the rendered message is logged.
             PluginContext.Log.Error(message, logEvent.Exception);
         }
         else if (logEvent.Level >= LogEventLevel.Error)
