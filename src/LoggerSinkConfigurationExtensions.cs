@@ -18,6 +18,6 @@ public static class LoggerSinkConfigurationExtensions
     {
         // Registers at Verbose so every event reaches the sink, and the sink alone decides which
         // host log level it becomes.
-        return loggerConfiguration.Sink(new IikoSink(formatProvider), LogEventLevel.Verbose, null);
+        return loggerConfiguration.Sink(new IikoSink(formatProvider), LogEventLevel.Verbose);
     }
 }
